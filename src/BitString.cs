@@ -1,0 +1,6 @@
+using LitJson;
+
+class BitString
+{
+    public int len,val;
+}
