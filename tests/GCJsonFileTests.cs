@@ -41,6 +41,20 @@ public class GCJsonFileTests : IDisposable
     }
 
     [Fact]
+    public void cleared_setting_stays_cleared_after_saving()
+    {
+        GCJsonFile file = new GCJsonFile();
+        file.create_file(m_path);
+        file.set_setting("a", 1);
+        file.save_file();
+        file.clear_setting("a");
+        file.save_file();
+        file.load_file(m_path);
+
+        Assert.Null(file.get_setting("a", null));
+    }
+
+    [Fact]
     public void existing_or_missing_paths_are_refused()
     {
         GCJsonFile file = new GCJsonFile();

@@ -295,6 +295,8 @@ namespace RenleRia.File
             if (m_settings == null)
                 return;
 
+            m_dirty = true;
+
             if (m_settings.ContainsKey(key))
                 m_settings.Remove(key);
         }
