@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
 using RenleRia.File;
+using UnityEngine;
 
 // What a game's start-up does with these scripts.
 public class Program
@@ -22,5 +24,22 @@ public class Program
         GCJsonFile reloaded = new GCJsonFile(path, true, "example-key");
         Console.WriteLine("high_score read back: " + reloaded.get_setting("high_score", 0));
         Console.WriteLine("file holds: " + System.IO.File.ReadAllText(path));
+
+        Application.platform = RuntimePlatform.Android;
+        LocalNotificationAndroid due = new LocalNotificationAndroid();
+        due.fireDate = DateTime.Now;
+        due.alertTitle = "Daily bonus";
+        due.alertBody = "Your coins are waiting";
+        due.userInfo = new Hashtable();
+        due.userInfo["coins"] = 50;
+        LocalNotificationAndroid later = new LocalNotificationAndroid();
+        later.fireDate = DateTime.Now.AddHours(1);
+        LocalNotificationsAndroid.ScheduleLocalNotification(due);
+        LocalNotificationsAndroid.ScheduleLocalNotification(later);
+        LocalNotificationAndroid[] received = LocalNotificationsAndroid.GetAllRecievedLocalNotifications();
+        Console.WriteLine("received: " + received.Length + ", first: " + received[0].alertTitle + " / " + received[0].alertBody + " / coins " + received[0].userInfo["coins"]);
+        LocalNotificationsAndroid.CancelAllLocalNotifications();
+        LocalNotificationsAndroid.ClearLocalNotifications();
+        Console.WriteLine("received after cancelling and clearing all: " + LocalNotificationsAndroid.GetAllRecievedLocalNotifications().Length);
     }
 }
