@@ -41,5 +41,10 @@ public class Program
         LocalNotificationsAndroid.CancelAllLocalNotifications();
         LocalNotificationsAndroid.ClearLocalNotifications();
         Console.WriteLine("received after cancelling and clearing all: " + LocalNotificationsAndroid.GetAllRecievedLocalNotifications().Length);
+
+        JavaVM.AttachCurrentThread();
+        Console.WriteLine("GetEnv attached: " + JavaVM.GetEnv(0x00010006));
+        JavaVM.DetachCurrentThread();
+        Console.WriteLine("GetEnv detached: " + JavaVM.GetEnv(0x00010006));
     }
 }
