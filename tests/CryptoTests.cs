@@ -10,6 +10,7 @@ public class CryptoTests
 
         Assert.Equal("BBF316E8D940AF0AD3", encoded);
         Assert.Equal("Plaintext", Crypto.gc_rc4_decrypt(encoded.ToLower(), "Key"));
+        Assert.Equal("Привет, ü", Crypto.gc_rc4_decrypt(Crypto.gc_rc4_encrypt("Привет, ü", "Key"), "Key"));
     }
 
     [Fact]

@@ -12,7 +12,7 @@ namespace RenleRia
         #region General
         protected const int SALT_LENGTH = 3;
         protected const int RANDOM_SALT_MIN = 0;
-        protected const int RANDOM_SALT_MAX = 15;
+        protected const int RANDOM_SALT_MAX = 16;
         protected const int CHAR_START_NUM = 48;
         #endregion
 
@@ -179,7 +179,7 @@ namespace RenleRia
             if (!gc_rc4(ref decoded, decoded.Length, key))
                 return String.Empty;
 
-            return new string(decoded);
+            return Encoding.UTF8.GetString(Array.ConvertAll(decoded, c => (byte)c));
         }
 
         // encrypts the returns a string representation of the hex
@@ -194,9 +194,9 @@ namespace RenleRia
                 return String.Empty;
 
             encoded = new char[(decoded.Length * ARC4_STR_LENGTH_DECODED_MUL) + 1];
-            encoded = decoded.ToCharArray();
+            encoded = Array.ConvertAll(Encoding.UTF8.GetBytes(decoded), b => (char)b);
 
-            if (!gc_rc4(ref encoded, decoded.Length, key))
+            if (!gc_rc4(ref encoded, encoded.Length, key))
                 return String.Empty;
 
             // Format the output into a string of the raw hex output.
@@ -212,7 +212,7 @@ namespace RenleRia
         // Generic function to return an MD5 key of what is put in.
         public static string gc_md5(string to_encrypt)
         {
-            MD5 md5 = MD5.Create();
+            using MD5 md5 = MD5.Create();
 
             byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(to_encrypt));
 
