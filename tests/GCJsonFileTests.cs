@@ -37,7 +37,9 @@ public class GCJsonFileTests : IDisposable
 
         Assert.DoesNotContain("score", System.IO.File.ReadAllText(m_path));
         Assert.Equal(12, new GCJsonFile(m_path, true, "secret").get_setting("score", null));
-        Assert.False(new GCJsonFile().load_file(m_path, true, "wrong"));
+        GCJsonFile other = new GCJsonFile();
+        Assert.False(other.load_file(m_path, true, "wrong"));
+        Assert.True(other.load_file(m_path, true, "secret"));
     }
 
     [Fact]

@@ -91,7 +91,7 @@ namespace RenleRia.File
             // we need to open for writing or create a file with this path.
             try
             {
-                FileStream file = System.IO.File.Create(m_file_path);
+                using FileStream file = System.IO.File.Create(m_file_path);
 
                 if (file == null)
                     return false;
@@ -131,7 +131,7 @@ namespace RenleRia.File
 
             // If we have any unsaved settings, throw a warning
             // and clear out the current settings.
-            if (m_settings.Count != 0)
+            if (m_settings == null || m_settings.Count != 0)
             {
                 if (m_dirty)
                     Utility.GCLogging.log_warning("Unsaved settings for " + file_path + " were destroyed");
@@ -185,7 +185,7 @@ namespace RenleRia.File
 
             // If we have any unsaved settings, throw a warning
             // and clear out the current settings.
-            if(m_settings.Count != 0)
+            if(m_settings == null || m_settings.Count != 0)
             {
                 if (m_dirty)
                     Utility.GCLogging.log_warning("Unsaved settings for " + file_path + " were destroyed");
