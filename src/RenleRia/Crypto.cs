@@ -133,12 +133,12 @@ namespace RenleRia
             // loop through the string and decode / encode.
             for (i = 0; i < data_len; i++)
             {
-                x = (x + 1) % 256;
-                y = (y + s[x]) % 256;
+                x = (x + 1) % ARC4_BOX_LENGTH;
+                y = (y + s[x]) % ARC4_BOX_LENGTH;
                 char temp = s[x];
                 s[x] = s[y];
                 s[y] = temp;
-                char z = s[(s[x] + s[y]) % 256];
+                char z = s[(s[x] + s[y]) % ARC4_BOX_LENGTH];
                 data[i] = (char)(data[i] ^ z);
             }
             s = null;
@@ -193,7 +193,6 @@ namespace RenleRia
             if (decoded == null || decoded.Length == 0 || key == null || key.Length == 0)
                 return String.Empty;
 
-            encoded = new char[(decoded.Length * ARC4_STR_LENGTH_DECODED_MUL) + 1];
             encoded = Array.ConvertAll(Encoding.UTF8.GetBytes(decoded), b => (char)b);
 
             if (!gc_rc4(ref encoded, encoded.Length, key))
