@@ -1,4 +1,4 @@
-// Stand-in for the rest of PlayHaven's SDK: the types that src/PlayHaven/PH3Body.cs names in its
+// Stand-in for the rest of PlayHaven's SDK: the types that src/PlayHaven/Handlers.cs names in its
 // delegates. Nothing calls a member of them, so they are empty.
 namespace PlayHaven
 {
